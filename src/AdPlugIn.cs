@@ -8,7 +8,6 @@ internal class Module
     //---广告相关
     public static void isAdShow(string adtype)
     {
-        // Throws unless instance has been assigned first; Awake below does not assign it.
         AndroidCustomAPI.instance.OnRewardCall (adtype);
     }
     public static void isAdShowFailed(){
@@ -117,6 +116,7 @@ public class AndroidCustomAPI : MonoBehaviour {
 
     void Awake()
     {
+        instance = this;
         // Awake renames the host object to "AndroidCustomAPI", so a second InitAndroidCustomAPI
         // call finds no "USD" object and fails.
         gameObject.name = GetType().ToString();
