@@ -6,8 +6,8 @@ namespace com.studio.shell.assist
 {
 	public static class SDKAssist
 	{
-		public static void showFailed() { Console.WriteLine("SDKAssist.showFailed: interstitial ad"); }
-		public static void showWin() { Console.WriteLine("SDKAssist.showWin: interstitial ad"); }
+		public static void showFailed() { Console.WriteLine("SDKAssist.showFailed: an interstitial ad would show now"); }
+		public static void showWin() { Console.WriteLine("SDKAssist.showWin: an interstitial ad would show now"); }
 		public static bool isIncentivizedAvailable(string tag) { return true; }
 	}
 }

@@ -33,7 +33,7 @@ namespace UnityEngine
 		{
 			T component = new T { gameObject = this };
 			components.Add(component);
-			typeof(T).GetMethod("Awake", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, null);
+			typeof(T).GetMethod("Awake", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
 			return component;
 		}
 	}
