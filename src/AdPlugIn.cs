@@ -12,11 +12,17 @@ internal class Module
     }
     public static void isAdShowFailed(){
 		Debug.Log("kyxFailed");
-		new AndroidJavaObject("com.studio.shell.assist.SDKAssist").CallStatic("showFailed");
+		using (AndroidJavaClass jc = new AndroidJavaClass("com.studio.shell.assist.SDKAssist"))
+		{
+			jc.CallStatic("showFailed");
+		}
 	}
 	public static void isAdShowWin(){
 		Debug.Log("kyxVictory2");
-		new AndroidJavaObject("com.studio.shell.assist.SDKAssist").CallStatic("showWin");
+		using (AndroidJavaClass jc = new AndroidJavaClass("com.studio.shell.assist.SDKAssist"))
+		{
+			jc.CallStatic("showWin");
+		}
 	}
 
     //初始化类
