@@ -57,18 +57,13 @@ namespace UnityEngine
 	}
 
 	// A Java class's name stands for the C# class of that full name.
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaClass : IDisposable
 	{
 		Type type;
 
-		public AndroidJavaObject(string className) { type = Type.GetType(className); }
+		public AndroidJavaClass(string className) { type = Type.GetType(className); }
 		public void CallStatic(string methodName, params object[] args) { CallStatic<object>(methodName, args); }
 		public T CallStatic<T>(string methodName, params object[] args) { return (T)type.GetMethod(methodName).Invoke(null, args); }
 		public void Dispose() { }
-	}
-
-	public class AndroidJavaClass : AndroidJavaObject
-	{
-		public AndroidJavaClass(string className) : base(className) { }
 	}
 }
