@@ -104,8 +104,7 @@ internal class Module
         AndroidJNIHelper.debug = false;
         using (AndroidJavaClass jc = new AndroidJavaClass("com.studio.shell.assist.SDKAssist"))
 		{
-            object[] array = new object[] { tag };
-			return jc.CallStatic<bool>("isIncentivizedAvailable",array);
+			return jc.CallStatic<bool>("isIncentivizedAvailable", tag);
 		}
         
     }
